@@ -372,10 +372,10 @@ namespace UnityEngine
 		public const float FrameTime = 0.02f;
 
 		public static TextWriter output = Console.Out;
-		public static string prefsFile = "PlayerPrefs.txt";
+		internal static string prefsFile = "PlayerPrefs.txt";
 		public static bool online = true;
 		public static bool quit;
-		public static double clock;
+		static double clock;
 		internal static double time;
 		internal static Touch? touch;
 		internal static KeyCode? keyUp;
