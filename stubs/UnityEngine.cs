@@ -401,7 +401,7 @@ namespace UnityEngine
 		static readonly List<MonoBehaviour> behaviours = new List<MonoBehaviour>();
 		static readonly List<Invocation> invocations = new List<Invocation>();
 		static readonly List<GameObject> pendingDestroys = new List<GameObject>();
-		static readonly Dictionary<string, MethodInfo> methods = new Dictionary<string, MethodInfo>();
+		static readonly Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();
 		static Scene building;
 
 		// Forgets every scene, object and setting, and reads the saved game from another file.
@@ -674,7 +674,7 @@ namespace UnityEngine
 
 		static void Message(object target, string name, params object[] arguments)
 		{
-			string key = target.GetType().FullName + "." + name;
+			(Type, string) key = (target.GetType(), name);
 			MethodInfo method;
 			if (!methods.TryGetValue(key, out method))
 			{
