@@ -28,7 +28,7 @@ public class BolaTormerel : MonoBehaviour
 	
 	}
 
-	void FixedUpdate()
+	void Update()
 	{
 		muterWaktu -= Time.deltaTime;
 		if(muterWaktu <= 0f)
@@ -48,7 +48,8 @@ public class BolaTormerel : MonoBehaviour
 		Vector2 sooMict = ((Vector2) janganCurang.position - (Vector2) transform.position);
 
 
-		if( (slieMict.y > 0f) && (sooMict.x >= 0f) && (bolaDatang == 22))
+		// touches are read once a frame, and not while the game is paused
+		if( (slieMict.y > 0f) && (sooMict.x >= 0f) && (bolaDatang == 22) && (Time.timeScale > 0f))
 		{
 
 
@@ -100,6 +101,6 @@ public class BolaTormerel : MonoBehaviour
 
 		
 
-	} //akhir void FixedUpdate()
+	} //akhir void Update()
 
 } //akhir BolaTormerel

@@ -366,16 +366,19 @@ namespace UnityEngine
 	}
 
 	// The part of the engine that runs the scripts, for the start to drive: scenes registered by
-	// build index, frames of 0.02 s, messages found by name, Invoke, Destroy and one-frame input.
+	// build index, frames of 0.02 s unless set otherwise, fixed steps of 0.02 s, messages found by
+	// name, Invoke, Destroy and one-frame input.
 	public static class Engine
 	{
-		public const float FrameTime = 0.02f;
+		public static float FrameTime = 0.02f;
+		const float FixedStep = 0.02f;
 
 		public static TextWriter output = Console.Out;
 		internal static string prefsFile = "PlayerPrefs.txt";
 		public static bool online = true;
 		public static bool quit;
 		static double clock;
+		static double fixedDue;
 		internal static double time;
 		internal static Touch? touch;
 		internal static KeyCode? keyUp;
@@ -417,7 +420,9 @@ namespace UnityEngine
 			PlayerPrefs.Forget();
 			online = true;
 			quit = false;
+			FrameTime = 0.02f;
 			clock = 0;
+			fixedDue = 0;
 			time = 0;
 			touch = null;
 			keyUp = null;
@@ -503,11 +508,15 @@ namespace UnityEngine
 				}
 			}
 
-			// No fixed step passes while the game stands still.
-			if (Time.timeScale > 0f)
+			// Fixed steps keep pace with the game time, so a frame holds none, one or several of them;
+			// none passes while the game stands still.
+			float frameDelta = Time.deltaTime;
+			Time.deltaTime = FixedStep;
+			for (fixedDue += frameDelta; fixedDue >= FixedStep - 1e-6; fixedDue -= FixedStep)
 			{
 				CallStarted("FixedUpdate");
 			}
+			Time.deltaTime = frameDelta;
 			CallStarted("Update");
 			CallStarted("OnGUI");
 

@@ -3,6 +3,7 @@
  */
 using System;
 using System.Collections.Generic;
+using System.Text.RegularExpressions;
 using UnityEngine;
 using Xunit;
 
@@ -119,6 +120,15 @@ public class JobTests : Permainan
 		Mulai();
 		Main("wait 1; tap 657 557; tap 291 279; wait 9");
 		Printed("force (57, 427.5) on bola", Main("touch began 600 100; wait 0.18; touch ended 640 400"));
+
+		// at 25 and at 100 frames a second, with the fixed steps not one a frame, a swipe throws once
+		foreach ((float frame, string geser) in new[] { (0.04f, "0.16"), (0.01f, "0.19") })
+		{
+			Engine.FrameTime = frame;
+			string lempar = Main("wait 1; touch began 600 100; wait " + geser + "; touch ended 640 400; wait 1");
+			Assert.Single(Regex.Matches(lempar, " force "));
+			Assert.Contains("force (57, 427.5) on bola", lempar);
+		}
 	}
 
 	[Fact]
@@ -224,6 +234,7 @@ public class JobTests : Permainan
 		Assert.Equal(0f, Time.timeScale);
 		Assert.False(Engine.IsLoaded("MusikAsik"));
 		Assert.True(Shown("skoreGambar"));
+		Assert.DoesNotContain("force", Main("touch began 334 437; wait 0.1; touch ended 334 437"));
 		Main("tap 334 283");
 		Assert.Equal(1f, Time.timeScale);
 		Assert.False(Shown("skoreGambar"));
