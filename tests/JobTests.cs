@@ -127,7 +127,7 @@ public class JobTests : Permainan
 			Engine.FrameTime = frame;
 			string lempar = Main("wait 1; touch began 600 100; wait " + geser + "; touch ended 640 400; wait 1");
 			Assert.Single(Regex.Matches(lempar, " force "));
-			Assert.Contains("force (57, 427.5) on bola", lempar);
+			Printed("force (57, 427.5) on bola", lempar);
 		}
 	}
 
