@@ -23,8 +23,8 @@ public class SuaraBola : MonoBehaviour {
 	public GameObject suaraNocos;
 	public GameObject suaraCos;
 	public GameObject suaraCosDua;
-	private int aaa;
-	private int bbb;
+	private int nilaiSentuhan;
+	private int lewatPicuAtas;
 	public GameObject partikelSatu;
 	public GameObject partikelTiga;
 
@@ -107,47 +107,47 @@ public class SuaraBola : MonoBehaviour {
 
 		if(obyekLain.gameObject.CompareTag("tagRing")){  
 			Instantiate(ringSaja);
-			aaa = 10;
+			nilaiSentuhan = 10;
 
 		}
 
 		if(obyekLain.gameObject.CompareTag("tagdindingKanan")){  
 			Instantiate(dindingKanan);
-			aaa = 20;
+			nilaiSentuhan = 20;
 
 		}
 		if(obyekLain.gameObject.CompareTag("tagdindingKananAtas")){  
 			Instantiate(dindingKananAtas);
-			aaa = 20;
+			nilaiSentuhan = 20;
 
 		}
 		if(obyekLain.gameObject.CompareTag("tagdindingKiri")){  
 			Instantiate(dindingKiri);
-			aaa = 20;
+			nilaiSentuhan = 20;
 
 		}
 		if(obyekLain.gameObject.CompareTag("tagdindingKiriAtas")){  
 			Instantiate(dindingKiriAtas);
-			aaa = 20;
+			nilaiSentuhan = 20;
 
 		}
 		if(obyekLain.gameObject.CompareTag("tagsuaraAtap")){  
 			Instantiate(suaraAtap);
-			aaa = 20;
+			nilaiSentuhan = 20;
 
 		}
 		if(obyekLain.gameObject.CompareTag("tagdindingKananBaru")){  
 			Instantiate(dindingKananBaru);
-			aaa = 20;
+			nilaiSentuhan = 20;
 		}
 
 		if(obyekLain.gameObject.CompareTag("tagpicuBawah")){
 			
 			PlayerPrefs.SetInt ("keranjangBos", 1);
-			// Only a pass that entered the top trigger first counts; resetting bbb stops a second
-			// count until the top trigger is entered again.
-			if (bbb == 1) {
-				bbb = 0;
+			// Only a pass that entered the top trigger first counts; resetting lewatPicuAtas stops a
+			// second count until the top trigger is entered again.
+			if (lewatPicuAtas == 1) {
+				lewatPicuAtas = 0;
 
 				nilaiGanti = PlayerPrefs.GetInt ("gantiSompretex");
 				nilaiGanti ++;
@@ -158,22 +158,22 @@ public class SuaraBola : MonoBehaviour {
 				bolaMasuk.text = nilaiSementara.ToString ();
 
 				hitungYaa = PlayerPrefs.GetInt ("jumlahSkor");
-				// aaa keeps the last contact's value, so a total of 40 after a wall touch becomes
-				// 60; with no contact yet it adds 0 and shows no popup.
-				hitungYaa += aaa;
+				// nilaiSentuhan keeps the last contact's value, so a total of 40 after a wall touch
+				// becomes 60; with no contact yet it adds 0 and shows no popup.
+				hitungYaa += nilaiSentuhan;
 				PlayerPrefs.SetInt ("jumlahSkor", hitungYaa);
 				skorManeh.text = hitungYaa.ToString (); 
 				
-				if (aaa == 10) {
+				if (nilaiSentuhan == 10) {
 					Instantiate (suaraNocos);
 					sePuluh.SetActive (true);
 				}
-				if (aaa == 20) {
+				if (nilaiSentuhan == 20) {
 					Instantiate (suaraCos);
 					Instantiate (partikelSatu, transform.position, transform.rotation);
 					duaPuluh.SetActive (true);
 				}
-				if (aaa == 30) {
+				if (nilaiSentuhan == 30) {
 					Instantiate (suaraCosDua);
 					Instantiate (partikelTiga, transform.position, transform.rotation);
 					tigaPuluh.SetActive (true);
@@ -185,7 +185,7 @@ public class SuaraBola : MonoBehaviour {
 	void OnTriggerEnter2D(Collider2D obyekOther){
 		
 		if(obyekOther.gameObject.CompareTag("tagpicuAtas")){  
-			bbb = 1;
+			lewatPicuAtas = 1;
 			PlayerPrefs.SetInt ("keranjangBos", 0);
 		}
 
@@ -194,7 +194,7 @@ public class SuaraBola : MonoBehaviour {
 			Instantiate (suaralantaiBawah);
 			// A floor touch makes the next basket worth 30 and hides the popups left from the last
 			// one.
-			aaa = 30;
+			nilaiSentuhan = 30;
 			sePuluh.SetActive (false);
 			duaPuluh.SetActive (false);
 			tigaPuluh.SetActive (false);
