@@ -17,18 +17,18 @@ public class PilihKecepatan : MonoBehaviour
 
 // supaya hanya satu gambar saja yang muncul, kita harus setting dulu
 
-	int ppp = 1; //satu
-	int qqq = 2; //dua
-	int rrr = 3; //tiga
-	int sss = 4; // empat
-	int ttt = 5; //lima
+	int tandaBolaSatu = 1;
+	int tandaBolaDua = 2;
+	int tandaBolaTiga = 3;
+	int tandaBolaEmpat = 4;
+	int tandaBolaLima = 5;
 
 	void OnGUI()
 	{
 //-------------
 		GUI.backgroundColor = Color.clear;
 
-		if(ppp == 1)
+		if(tandaBolaSatu == 1)
 		{
 		
 			if(GUI.Button(new Rect(Screen.width * 0.098f  * 1.7777777f ,Screen.height * 0.2362f , Screen.width * 0.06f * 1.7777777f, Screen.height * 0.06f), gambarBolaSatu))
@@ -39,10 +39,10 @@ public class PilihKecepatan : MonoBehaviour
 				// lalu setting bola2nya
 				
 				
-				qqq = 1;
-				rrr = 1;
-				sss = 1;
-				ttt = 1;
+				tandaBolaDua = 1;
+				tandaBolaTiga = 1;
+				tandaBolaEmpat = 1;
+				tandaBolaLima = 1;
 				
 				// kemudian, buat suara dan lanjut ke scen keranjang
 				Instantiate(suaraDugdig);
@@ -54,7 +54,7 @@ public class PilihKecepatan : MonoBehaviour
 //-------------		
 		GUI.backgroundColor = Color.clear;
 		
-		if(qqq == 2)			
+		if(tandaBolaDua == 2)			
 		{
 		if(GUI.Button(new Rect(Screen.width * 0.098f  * 1.7777777f ,Screen.height * 0.357f , Screen.width * 0.06f * 1.7777777f, Screen.height * 0.06f), gambarBolaDua))
 		{
@@ -64,10 +64,10 @@ public class PilihKecepatan : MonoBehaviour
 //lalu setting bola2nya
 
 
-			ppp = 2;
-			rrr = 2;
-			sss = 2;
-			ttt = 2;
+			tandaBolaSatu = 2;
+			tandaBolaTiga = 2;
+			tandaBolaEmpat = 2;
+			tandaBolaLima = 2;
 
 // kemudian, buat suara dan lanjut ke scen keranjang
 			Instantiate(suaraDugdig);
@@ -79,7 +79,7 @@ public class PilihKecepatan : MonoBehaviour
 //-------------
 		GUI.backgroundColor = Color.clear;
 
-		if(rrr == 3)
+		if(tandaBolaTiga == 3)
 		{
 			
 			if(GUI.Button(new Rect(Screen.width * 0.098f  * 1.7777777f ,Screen.height * 0.480f, Screen.width * 0.06f * 1.7777777f, Screen.height * 0.06f), gambarBolaTiga))
@@ -90,10 +90,10 @@ public class PilihKecepatan : MonoBehaviour
 // lalu setting bola2nya
 
 
-				ppp = 3;
-				qqq = 3;
-				sss = 3;
-				ttt = 3;
+				tandaBolaSatu = 3;
+				tandaBolaDua = 3;
+				tandaBolaEmpat = 3;
+				tandaBolaLima = 3;
 				
 // kemudian, buat suara dan lanjut ke scen keranjang
 				Instantiate(suaraDugdig);
@@ -105,7 +105,7 @@ public class PilihKecepatan : MonoBehaviour
 //--------------		
 		GUI.backgroundColor = Color.clear;
 		
-		if(sss == 4)
+		if(tandaBolaEmpat == 4)
 		{
 			
 			if(GUI.Button(new Rect(Screen.width * 0.098f  * 1.7777777f ,Screen.height * 0.6036f , Screen.width * 0.06f * 1.7777777f, Screen.height * 0.06f), gambarBolaEmpat))
@@ -117,10 +117,10 @@ public class PilihKecepatan : MonoBehaviour
 
 
 
-				ppp = 4;
-				qqq = 4;
-				rrr = 4;
-				ttt = 4;
+				tandaBolaSatu = 4;
+				tandaBolaDua = 4;
+				tandaBolaTiga = 4;
+				tandaBolaLima = 4;
 
 // kemudian, buat suara dan lanjut ke scen keranjang
 				Instantiate(suaraDugdig);
@@ -131,7 +131,7 @@ public class PilihKecepatan : MonoBehaviour
 //--------------------
 		GUI.backgroundColor = Color.clear;
 		
-		if(ttt == 5)
+		if(tandaBolaLima == 5)
 		{
 			
 			if(GUI.Button(new Rect(Screen.width * 0.098f  * 1.7777777f ,Screen.height * 0.7214f , Screen.width * 0.06f * 1.7777777f, Screen.height * 0.06f), gambarBolaLima))
@@ -143,10 +143,10 @@ public class PilihKecepatan : MonoBehaviour
 
 
 
-				ppp = 5;
-				qqq = 5;
-				rrr = 5;
-				sss = 5;
+				tandaBolaSatu = 5;
+				tandaBolaDua = 5;
+				tandaBolaTiga = 5;
+				tandaBolaEmpat = 5;
 
 // kemudian, buat suara dan lanjut ke scen keranjang
 				Instantiate(suaraDugdig);
