@@ -14,9 +14,9 @@ public class PanggilPause : MonoBehaviour
 	public GameObject skoreGambar;
 
 	int padaLepel;
-	bool bilioon;
+	bool tombolMuncul;
 
-	bool buLeeaan = true;
+	bool sedangMain = true;
 
 	int bolaTiba = 22;
 	private float lamainWaktu = 5f;
@@ -26,8 +26,8 @@ public class PanggilPause : MonoBehaviour
 	{
 		PlayerPrefs.SetInt("bolaTurun", 22);
 
-		buLeeaan = true;
-		bilioon = false;
+		sedangMain = true;
+		tombolMuncul = false;
 	}
 	// Use this for initialization
 	void Start () 
@@ -62,18 +62,18 @@ public class PanggilPause : MonoBehaviour
 
 // dan bola nggak datang (waktu bermain)
 
-		if( (Time.timeScale == 1f) && (buLeeaan == true)  &&  (bilioon == true) && (bolaTiba == 22	))
+		if( (Time.timeScale == 1f) && (sedangMain == true)  &&  (tombolMuncul == true) && (bolaTiba == 22	))
 
 		{
 
 		if(GUI.Button(new Rect(Screen.width  * 0.032615f,Screen.height * 0.358f ,Screen.width* 0.1222222f,Screen.height * 0.06875f),tombolPause))
 		{
 
-			buLeeaan = false;
+			sedangMain = false;
 			SceneManager.UnloadScene("MusikAsik");
 
 
-			bilioon = false;
+			tombolMuncul = false;
 			SceneManager.UnloadScene("MusikAsik");
 		
 			if(padaLepel  <= 7 )
@@ -90,21 +90,21 @@ public class PanggilPause : MonoBehaviour
 			
 		}
 		
-		} // akhir if((Time.timeScale == 1f) && (buLeeaan == true)  &&  (bilioon == true))
+		} // akhir if((Time.timeScale == 1f) && (sedangMain == true)  &&  (tombolMuncul == true))
 
 // 1. mencegat kalau nunggu jeda (timeScale == 0, 
-// 2. dan bukan keadaan tombol baru jeda , ( buLeeaan == false )
-// 3. dan gambar waktu jeda tidak terlihat ( bilioon == false )
+// 2. dan bukan keadaan tombol baru jeda , ( sedangMain == false )
+// 3. dan gambar waktu jeda tidak terlihat ( tombolMuncul == false )
 // 4. dan bola nggak datang (waktu bermain)
 			
-		if( (Time.timeScale == 0f) && (buLeeaan == false) && (bilioon == false) && (bolaTiba == 22	))
+		if( (Time.timeScale == 0f) && (sedangMain == false) && (tombolMuncul == false) && (bolaTiba == 22	))
 			
 		{
 				
 		if(GUI.Button(new Rect(Screen.width  * 0.2f,Screen.height * 0.358f ,Screen.width* 0.1222222f,Screen.height * 0.06875f),tombolPlay))
 		{
 		
-			buLeeaan = true;
+			sedangMain = true;
 		
 			Time.timeScale = 1f;
 		
@@ -119,7 +119,7 @@ public class PanggilPause : MonoBehaviour
 		
 		}
 		
-		} // akhir if( (Time.timeScale == 0f) && (buLeeaan == false) )
+		} // akhir if( (Time.timeScale == 0f) && (sedangMain == false) )
 			
 		
 	} //akhir void OnGUI()
@@ -131,7 +131,7 @@ void PanggilAsik()
 
 void MunculTombol()
 {
-	bilioon = true;
+	tombolMuncul = true;
 }
 
 }
