@@ -9,8 +9,8 @@ public class ProgramRaksasa : MonoBehaviour
 	int refLepele;
 	int nilaiGanti;
 
-	bool macan;
-	bool kucing;
+	bool targeteeDibaca;
+	bool targetooDibaca;
 
 
 	bool konciBoolean;
@@ -71,8 +71,8 @@ public class ProgramRaksasa : MonoBehaviour
 	// Use this for initialization
 	void Start () 
 	{
-		macan = false;
-		kucing = false;
+		targeteeDibaca = false;
+		targetooDibaca = false;
 		konciBoolean = false;
 
 		gambarInternet.SetActive(false);
@@ -106,9 +106,9 @@ public class ProgramRaksasa : MonoBehaviour
 			SceneManager.UnloadScene("MusikFinish");
 			
 			
-			if(macan == false)
+			if(targeteeDibaca == false)
 			{
-				macan = true;
+				targeteeDibaca = true;
 				targetee = PlayerPrefs.GetInt("simpanTargete");
 			}
 			
@@ -125,9 +125,9 @@ public class ProgramRaksasa : MonoBehaviour
 			
 			
 			
-			if(kucing == false)
+			if(targetooDibaca == false)
 			{
-				kucing = true;
+				targetooDibaca = true;
 				targetoo = PlayerPrefs.GetInt("simpanTargetoo");
 			}
 			
@@ -245,8 +245,8 @@ public class ProgramRaksasa : MonoBehaviour
 		SceneManager.UnloadScene("MusikFinish");
 		
 		konciBoolean = false;
-		macan = false;
-		kucing = false;
+		targeteeDibaca = false;
+		targetooDibaca = false;
 		//----------------------
 		SceneManager.LoadScene(2,LoadSceneMode.Additive);
 		SceneManager.UnloadScene("KeranjangSatu");
