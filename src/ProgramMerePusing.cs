@@ -21,7 +21,7 @@ public class ProgramMerePusing : MonoBehaviour
 
 //-------------------------------------
 
-	int mereGehese;   // variabel akan mendapatkan nilai  gilirToxPusing
+	int gilirToxNomor;   // variabel akan mendapatkan nilai  gilirToxPusing
 
 //------------------------------------
 //sebelum itu, kita harus mengisi variabel int agar nanti bisa digunakan
@@ -65,7 +65,7 @@ public class ProgramMerePusing : MonoBehaviour
 
 // disini mengambil data dari scen sebelumnya
 
-		mereGehese = PlayerPrefs.GetInt("gilirToxPusing");	
+		gilirToxNomor = PlayerPrefs.GetInt("gilirToxPusing");	
 	}
 
 
@@ -74,75 +74,75 @@ public class ProgramMerePusing : MonoBehaviour
 	// Use this for initialization
 	void Start () 
 	{
-		if(mereBolaSatu == mereGehese)
+		if(mereBolaSatu == gilirToxNomor)
 		{
 			bolaSatu.SetActive(true);
 		}
 
-		if(mereBolaDua == mereGehese)
+		if(mereBolaDua == gilirToxNomor)
 		{
 			bolaDua.SetActive(true);
 		}
 
-		if(mereBolaTiga == mereGehese)
+		if(mereBolaTiga == gilirToxNomor)
 		{
 			bolaTiga.SetActive(true);
 		}
 
-		if(mereBolaEmpat == mereGehese)
+		if(mereBolaEmpat == gilirToxNomor)
 		{
 			bolaEmpat.SetActive(true);
 		}
 
-		if(mereBolaLima == mereGehese)
+		if(mereBolaLima == gilirToxNomor)
 		{
 			bolaLima.SetActive(true);
 		}
 
 
-		if(mereBolaEnam == mereGehese)
+		if(mereBolaEnam == gilirToxNomor)
 		{
 			bolaEnam.SetActive(true);
 		}
 
 
-		if(mereBolaTujuh == mereGehese)
+		if(mereBolaTujuh == gilirToxNomor)
 		{
 			bolaTujuh.SetActive(true);
 		}
 
 //-- nah ini dia untuk latar / background nya
-		if(mereLatarSatu == mereGehese)
+		if(mereLatarSatu == gilirToxNomor)
 		{
 			LatarOne.SetActive(true);
 		}
 
-		if(mereLatarDua == mereGehese)
+		if(mereLatarDua == gilirToxNomor)
 		{
 			LatarTwo.SetActive(true);
 		}
 
-		if(mereLatarTiga == mereGehese)
+		if(mereLatarTiga == gilirToxNomor)
 		{
 			LatarThree.SetActive(true);
 		}
 
-		if(mereLatarEmpat == mereGehese)
+		if(mereLatarEmpat == gilirToxNomor)
 		{
 			LatarFour.SetActive(true);
 		}
 
-		if(mereLatarLima == mereGehese)
+		if(mereLatarLima == gilirToxNomor)
 		{
 			LatarFive.SetActive(true);
 		}
 
-		if(mereLatarEnam == mereGehese)
+		if(mereLatarEnam == gilirToxNomor)
 		{
 			LatarSix.SetActive(true);
 		}
 
-		if(mereLatarTujuh == mereGehese)
+		if(mereLatarTujuh == gilirToxNomor)
 		{
 			LatarSeven.SetActive(true);
 		}
