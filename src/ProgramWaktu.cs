@@ -12,9 +12,9 @@ using UnityEngine.SceneManagement;
 		public Text sisaTime;
 		public GameObject suaraDetik;
 		public GameObject suaraAbis;
-		private int kasusNomor;
+		private int lepelNomor;
 		public GameObject bingkaiBiru;
-		private bool betulSalah;
+		private bool waktuDihentikan;
 
 		private float waktuMulaiDitunda = 4.5f;
 		private float bacaGanti = 20f;
@@ -25,7 +25,7 @@ using UnityEngine.SceneManagement;
 
 		void Awake(){
 
-			kasusNomor = PlayerPrefs.GetInt ("kupreTex");
+			lepelNomor = PlayerPrefs.GetInt ("kupreTex");
 		}
 
 		// Use this for initialization
@@ -35,7 +35,7 @@ using UnityEngine.SceneManagement;
 			bingkaiBiru.SetActive (true);
 			// Each level takes 50 seconds off a 1201 start; for level 3 this gives 1201 - 2*50 =
 			// 1101.
-			levelWaktu = 1201 - ((kasusNomor - 1) * 50);
+			levelWaktu = 1201 - ((lepelNomor - 1) * 50);
 
 
 		}
@@ -48,8 +48,8 @@ using UnityEngine.SceneManagement;
 				bacaGanti = 0.77f;
 
 				angkaGanti = PlayerPrefs.GetInt ("bolaTurun");
-				if (angkaGanti == 11 && !betulSalah) {
-					betulSalah = true;
+				if (angkaGanti == 11 && !waktuDihentikan) {
+					waktuDihentikan = true;
 					waktuMulaiDitunda = 9999.999f;
 				}
 			}
