@@ -3,7 +3,7 @@ using UnityEngine;
 public class BolaTormerel : MonoBehaviour 
 {
 
-	Transform pusingManeh;
+	Transform batasBawah;
 	Transform janganCurang;
 	private Vector2 posisiMulai;
 	private Vector2 posisiCabut;
@@ -40,16 +40,16 @@ public class BolaTormerel : MonoBehaviour
 
 
 		GameObject bulatBawahKanan = GameObject.Find("KotakMerahSusuSomprete");
-		pusingManeh = bulatBawahKanan.transform;
-		Vector2 slieMict = ((Vector2) pusingManeh.position - (Vector2) transform.position);
+		batasBawah = bulatBawahKanan.transform;
+		Vector2 jarakBatasBawah = ((Vector2) batasBawah.position - (Vector2) transform.position);
 		
 		GameObject bulatBawahKiri = GameObject.Find("KotakMerahJarakHorizontal");
 		janganCurang = bulatBawahKiri.transform;
-		Vector2 sooMict = ((Vector2) janganCurang.position - (Vector2) transform.position);
+		Vector2 jarakBatasHorizontal = ((Vector2) janganCurang.position - (Vector2) transform.position);
 
 
 		// touches are read once a frame, and not while the game is paused
-		if( (slieMict.y > 0f) && (sooMict.x >= 0f) && (bolaDatang == 22) && (Time.timeScale > 0f))
+		if( (jarakBatasBawah.y > 0f) && (jarakBatasHorizontal.x >= 0f) && (bolaDatang == 22) && (Time.timeScale > 0f))
 		{
 
 
