@@ -25,12 +25,12 @@ using UnityEngine.SceneManagement;
 			// Neither button shows for the first 2.8 seconds. After that, replay shows while the
 			// timer runs from 2.2 down to 0, and quit shows from each reset to 4.4 until the timer
 			// falls back to 2.2.
-			if (waktuBerkedip <= 0.2f * 11.0f) {
+			if (waktuBerkedip <= 2.2f) {
 				kedipDong = 1;
 			}
 			
 			if (waktuBerkedip <= 0.0f) {
-				waktuBerkedip = 0.2f * 22.0f;
+				waktuBerkedip = 4.4f;
 				kedipDong = 2;
 
 			}

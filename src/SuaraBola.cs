@@ -79,7 +79,7 @@ public class SuaraBola : MonoBehaviour {
 		// The best-score sync first runs after 37.5 seconds, then every 0.9 seconds; the stored
 		// best only ever rises to the current total.
 		if (rollingWaktu <= 0.0f) {
-			rollingWaktu = 0.3f * 3.0f;
+			rollingWaktu = 0.9f;
 
 			hitungYaa = PlayerPrefs.GetInt ("jumlahSkor");
 			nilaiJagoan = PlayerPrefs.GetInt ("jagoanMaks");
@@ -97,8 +97,8 @@ public class SuaraBola : MonoBehaviour {
 			PlayerPrefs.SetInt ("bolaTurun", 11);
 			SceneManager.UnloadScene ("MusikAsik");
 			// The Invoke delays are 3.1 and 1.6 seconds, so PengantarBalon runs first.
-			Invoke ("PengantarBalonDua", 0.2f * 15.5f);
-			Invoke ("PengantarBalon", 0.2f * 8.0f);
+			Invoke ("PengantarBalonDua", 3.1f);
+			Invoke ("PengantarBalon", 1.6f);
 		}
 		
 	}
